@@ -70,7 +70,7 @@ public class SpawnPoint : MonoBehaviour
     public void PlayKindnessAnimation()
     {
         // Any team other than Red falls to the B particles.
-        if (Team == Vars.Team.Red)
+        if (Team == Vars.Team.A)
         {
             kindnessParticlesA.Play();
         }
