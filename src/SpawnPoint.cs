@@ -69,7 +69,7 @@ public class SpawnPoint : MonoBehaviour
 
     public void PlayKindnessAnimation()
     {
-        // Any team other than Red falls to the B particles.
+        // Any team other than A falls to the B particles.
         if (Team == Vars.Team.A)
         {
             kindnessParticlesA.Play();
